@@ -1,0 +1,64 @@
+using UnityEngine;
+
+public class TargetLRMove : MonoBehaviour 
+{
+	Transform myTransform;
+	Vector3 tempVec;
+
+	float speed = 1;
+	bool canMove = true;
+	Vector3 moveDir=new Vector3 (1, 0, 0);
+	float flag =1;
+	
+	void Awake()
+	{
+		speed = GameShare.moveSpeed;
+		myTransform = transform;
+	}
+	
+	// Use this for initialization
+	void Start () 
+	{
+	
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		if (canMove) 
+		{
+			tempVec = myTransform.localPosition + flag *speed * moveDir * Time.deltaTime;
+
+
+			if (tempVec.x >= 4.1f) 
+			{
+				myTransform.localPosition = new Vector3(4.1f , tempVec.y,tempVec.z);
+		        flag = flag * -1;
+				
+			} 
+		    else if(tempVec.x <= -4.1f)
+			{
+
+				myTransform.localPosition = new Vector3(-4.1f , tempVec.y,tempVec.z);
+				flag = flag * -1;
+
+ 			}
+			else
+			{
+				myTransform.localPosition = tempVec;
+
+			}
+		}
+	}
+	
+	
+	public void PauseMove()
+	{
+		canMove = false;
+	}
+	
+	public void ResumeMove()
+	{
+		canMove = true;
+	}
+}

@@ -1,0 +1,7 @@
+using System;
+
+[Serializable]
+public class HeartData
+{
+    public string connection_id;
+}

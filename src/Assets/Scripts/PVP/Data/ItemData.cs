@@ -1,0 +1,8 @@
+using System;
+
+[Serializable]
+public class ItemData
+{
+    public string id;
+    public int exp;
+}

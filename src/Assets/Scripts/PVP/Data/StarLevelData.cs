@@ -1,0 +1,8 @@
+using System;
+
+[Serializable]
+public class StarLevelData
+{
+    public int id;
+    public bool claimed;
+}

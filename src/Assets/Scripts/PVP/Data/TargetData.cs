@@ -1,0 +1,8 @@
+using System;
+
+[Serializable]
+public class TargetData
+{
+    public string name;
+    public float speed;
+}

@@ -1,0 +1,8 @@
+using System;
+
+[Serializable]
+public class StarRewardData
+{
+    public StarInfoData info;
+    public OpenBoxReward reward;
+}
