@@ -21,7 +21,7 @@ public class TargetShezhun : MonoBehaviour
 	}
 
 	// Use this for initialization
-	void Start () 
+	void OnDestroy () 
 	{
 		UnsafeMsgCenter.Instance.Remove("Msg_EnableTargetMove", OnEnableTargetMove);
 		

@@ -1,0 +1,5 @@
+public interface ModelEffBase
+{
+    void FadeOutEff();
+    void ResumeEff();
+}

@@ -1,0 +1,7 @@
+// Stand-in for Unity's TextureWrapMode.
+namespace UnityEngine;
+
+public enum TextureWrapMode
+{
+    Clamp
+}
