@@ -120,7 +120,6 @@ public class ColorSwitch : MonoBehaviour
     }
     public void EnableChange(object data)
     {
-        bool targetisMove = (bool)data;
-        change = targetisMove;
+        change = (bool)data;
     }
 }

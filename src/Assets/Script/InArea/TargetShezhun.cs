@@ -71,8 +71,7 @@ public class TargetShezhun : MonoBehaviour
 	
 public void OnEnableTargetMove(object data)
 {
-	bool canMove = (bool)data;
-	if(canMove)
+	if((bool)data)
 	{
 		ResumeMove();
 	}

@@ -50,10 +50,9 @@ namespace RALTADEX.Common.Utility
 
             for (int i=1; i< childTrans.Length; i++)
             {
-                 var index = i;
-                animSeq.Insert(index * enterDelay, childTrans[index].DOAnchorPos(initPos[index], enterDuration).SetEase(enterType))
-                        .Insert(index * enterDelay + enterStay + enterDuration,
-                        childTrans[index].DOAnchorPos(initPos[index] - Vector2.right * posOffset, enterDuration).SetEase(leaveType));
+                animSeq.Insert(i * enterDelay, childTrans[i].DOAnchorPos(initPos[i], enterDuration).SetEase(enterType))
+                        .Insert(i * enterDelay + enterStay + enterDuration,
+                        childTrans[i].DOAnchorPos(initPos[i] - Vector2.right * posOffset, enterDuration).SetEase(leaveType));
             }
 
             animSeq.SetLoops(-1);
