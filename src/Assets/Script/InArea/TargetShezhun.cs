@@ -8,7 +8,7 @@ public class TargetShezhun : MonoBehaviour
 	public float speed = 1;
    
 	bool canMove = true;
-	Vector3 moveDir = new Vector3(1, 0, 0);
+	Vector3 moveDir = Vector3.right;
 	float flag = 1;
 
 	void Awake()
