@@ -20,7 +20,6 @@ public class TargetShezhun : MonoBehaviour
 
 	}
 
-	// Use this for initialization
 	void OnDestroy () 
 	{
 		UnsafeMsgCenter.Instance.Remove("Msg_EnableTargetMove", OnEnableTargetMove);
