@@ -80,10 +80,10 @@ public class TextureDownloader : MonoBehaviour
         CompleteCallBack = callBack;
         retryCount = 0;
         downloadSuccess = false;
-        StartDownd();
+        StartDownload();
     }
 
-    void StartDownd()
+    void StartDownload()
     {
         retryCount++;
         if (retryCount > retryLimite)
@@ -111,7 +111,7 @@ public class TextureDownloader : MonoBehaviour
         {
             Debug.Log("DDDDDD_FAIL----" + downloadingUnit.path);
             Debug.Log("DDDDDD_ERROR----" + request.error + "---code----" + request.responseCode);
-            Invoke("StartDownd", 2);
+            Invoke("StartDownload", 2);
         }
         else
         {
