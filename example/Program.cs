@@ -1,5 +1,5 @@
 // The start: does the engine's part. It builds a small scene of the game's components, sets their inspector values
-// as a scene load does, plays frames of 0.1 s and prints what each job did.
+// as a scene load does, plays frames of 0.1 s and prints what each component did.
 // Usage: dotnet run --project example [url of a PNG for the TextureDownloader]
 using System;
 using System.Linq;
